@@ -441,7 +441,7 @@ namespace SimpleClub
 			//	update the record of the bids
 			//	arrays are updated, parameters set etc. 
 			//
-			
+			ShowBid (hand, abid);
 			if (abid > 4)
 			{
 				lastBid = abid;

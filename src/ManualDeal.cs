@@ -513,17 +513,19 @@ namespace SimpleClub
 		}
 
 		/// <summary>
-		/// Sets the selections to -1 (none), zeroes the count, rewrites every rank row as fully
-		/// available and hides Done. It does not touch dealtCards or cardsleft, so callers reset
-		/// those first.
+		/// Sets the selections to -1 (none), unbolds the picked hand, zeroes the count, rewrites
+		/// every rank row as fully available and hides Done. It does not touch dealtCards or
+		/// cardsleft, so callers reset those first.
 		/// </summary>
 		private void DoInit(){
 			pickedsuit = -1;
 			pickedrank = -1;
+			DeBold();
 			pickedHand = -1;
 			totalCards = 0;
 
 			selectedSuit.Text = "";
+			selectedHand.Text = "";
 
 			aces.Text = spaces5+"A"+spaces20+"A"+spaces20+"A"+spaces20+"A";
 			kings.Text = spaces5+"K"+spaces20+"K"+spaces20+"K"+spaces20+"K";
@@ -905,6 +907,7 @@ namespace SimpleClub
 			//save the South hand
 			for (int i = 0; i < 13; ++i)
 				temp[i] = dealtCards[0, i];
+			int southCount = numberOfCardsPicked[0];
 
 			//shift every other hand down by one place
 			for (int i = 1; i < 4; ++i) {
@@ -912,11 +915,13 @@ namespace SimpleClub
 				// North.
 				for (int j = 0; j < 13; ++j)
 					dealtCards[i - 1, j] = dealtCards[i, j];
+				numberOfCardsPicked[i - 1] = numberOfCardsPicked[i];
 			}
 
 			//move the previous South hand to East on the list
 			for (int i = 0; i < 13; ++i)
 				dealtCards[3, i] = temp[i];
+			numberOfCardsPicked[3] = southCount;
 
 			DisplayDealtCards();
 		}
@@ -1502,7 +1507,7 @@ namespace SimpleClub
 			// ManualDeal
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.SystemColors.Control;
 			this.ClientSize = new System.Drawing.Size(971, 635);
 			this.Controls.Add(this.rotate);

@@ -238,7 +238,7 @@ namespace SimpleClub
 				Bid(0, true, 0, 40, -1, 0, "The auction has gone as far as it can: pass.");
 				return;
 			}
-			if (Stage [h] == BlackwoodAnswer || Stage [h] == SlamPlaced)
+			if (Stage [h] == BlackwoodAnswer || Stage [h] == SlamPlaced || Stage [partner] == SlamPlaced)
 			{
 				Bid(0, true, 0, 40, -1, 0, "The slam is placed: pass.");
 				return;
@@ -366,8 +366,7 @@ namespace SimpleClub
 				major = major || s != their && s >= 2 && Count(s) >= 4;
 			}
 			int nt = Cheapest(4, lastBid);
-			Bid(nt + (hcp >= 10 ? 5 : 0), their < 4 && Stopper(their) && !major && hcp >= 10, 10, 40, 4, 2, "Answering the double: 10+ HCP, a stopper in " + SAlphaBid(lastBid) + ", no four-card major.");
-			Bid(nt, their < 4 && Stopper(their) && !major, 0, 9, 4, 2, "Answering the double: 0-9 HCP, a stopper, no four-card major.");
+			Bid(nt, their < 4 && Stopper(their) && !major, 0, 40, 4, 2, "Answering the double: no trump, with a stopper and no four-card major.");
 			for (int s = 0; s < 4; s++)
 			{
 				Bid(Cheapest(s, lastBid) + 5, s == best && hcp >= 10, 10, 40, s, 4, "Answering the double with a jump: 10+ HCP, my longest unbid suit.");
@@ -617,6 +616,8 @@ namespace SimpleClub
 					suits++;
 				}
 			}
+			if (threeClubsAsking && pLast == 14 && RealBids(partner) == 2)
+				Bid(15, (Count(2) == 4 || Count(3) == 4) && hcp + pMinPoints [h] >= lvlPoints [3], 0, 40, -1, 0, "3C asking: a four-card major and game values.", MajorAsk);
 			int fourth = Array.IndexOf(named, false);
 			if (fourthSuitForcing && suits == 3 && RealBids(h) == 1 && Stage [partner] == Natural)
 				Bid(Cheapest(fourth, lastBid), hcp + pMinPoints [h] >= lvlPoints [3] && fitSuit [h] < 0 && !Stopper(fourth), 0, 40, -1, 0,
@@ -691,9 +692,10 @@ namespace SimpleClub
 				L = game [strain];
 			if (!noForce [h] && L < game [strain])
 				L = game [strain];
-			// read: 4D and 4NT are asks once the side has a major, or a suit, that partner has shown
-			bool slam = reading ? lastBid >= 10 && lastPartnerBid [side] % 5 != 4 : L >= 6 && strain < 4;
-			bool major = reading ? pMinCards [h, 2] >= 3 || pMinCards [h, 3] >= 3 : strain >= 2;
+			// 4NT asks unless partner's last bid was no trump, 4D once partner has shown three cards in
+			// a major; a call made is read so whatever the hand holds
+			bool slam = (reading || L >= 6 && strain < 4) && lastBid >= 10 && lastPartnerBid [side] % 5 != 4;
+			bool major = (reading || strain >= 2) && (pMinCards [h, 2] >= 3 || pMinCards [h, 3] >= 3);
 			if (slam && lastBid < 24)
 			{
 				bool ask4D = fourDiamondsAsking && major && lastBid < 21 && fourDiamondsStatus [h] == 0;

@@ -65,4 +65,19 @@ public class ProgramTests
 		File.Delete(path);
 		Assert.Null(MainForm.ReadDealFile(path));
 	}
+
+	[Fact]
+	public void StrongestPairDealGoesNorthSouth()
+	{
+		Board board = new Board();
+		board.SetDealPreference(2);
+		for (int n = 0; n < 20; n++)
+		{
+			board.ClearBoard();
+			board.Deal();
+			int[] hcp = Table.Field<Array>(board, "theBoard").Cast<object>()
+				.Select(h => (int)h.GetType().GetMethod("HCP").Invoke(h, null)).ToArray();
+			Assert.True(Math.Min(hcp[0], hcp[2]) >= Math.Max(hcp[1], hcp[3]), string.Join(" ", hcp));
+		}
+	}
 }

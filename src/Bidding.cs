@@ -256,9 +256,9 @@ namespace SimpleClub
 			}
 			if (Stage [partner] == FourthSuit)
 			{
-				int theirs = FirstBidOf(partner) % 5;
+				int his = FirstBidOf(partner) % 5;
 				Bid(Cheapest(4, lastBid), Stopper(pLast % 5), 0, 40, -1, 0, "Answer to fourth suit forcing: a stopper in " + fullSuitNames [pLast % 5] + ".");
-				Bid(Cheapest(theirs, lastBid), theirs < 4 && Count(theirs) >= 3, 0, 40, theirs, 3, "Answer to fourth suit forcing: three-card support.");
+				Bid(Cheapest(his, lastBid), his < 4 && Count(his) >= 3, 0, 40, his, 3, "Answer to fourth suit forcing: three-card support.");
 				Bid(Cheapest(FirstBid [side] % 5, lastBid), FirstBid [side] % 5 < 4 && Count(FirstBid [side] % 5) >= 6, 0, 40, FirstBid [side] % 5, 6, "Answer to fourth suit forcing: a six-card suit.");
 				Bid(Cheapest(4, lastBid), true, 0, 40, -1, 0, "Answer to fourth suit forcing: no trump without a stopper.");
 			}

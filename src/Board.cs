@@ -45,7 +45,7 @@ namespace SimpleClub
 		int[] fitSuit = new int [4];
 		bool[] noForce= new bool [4];
 		bool[] rkbAvailable = new bool [4];
-		int[,] theBidding = new int [10,4];
+		int[,] theBidding = new int [81,4];
 		bool StaymanInvitational = false;
 		bool fourDiamondsAsking = false;
 		bool threeClubsAsking = false;
@@ -327,7 +327,7 @@ namespace SimpleClub
 					firstBidder [s,j] = -1;
 				}
 			}
-			for (int k = 0; k < 10; k++)
+			for (int k = 0; k < 81; k++)
 			{
 				for (int j = 0; j < 4; j++)
 				{
@@ -476,8 +476,8 @@ namespace SimpleClub
 			}
 			lastPartnerBid [hand % 2] = abid;
 			// round starts at 1, so row 0 of theBidding stays 0 and priorRound can look back into
-			// it without going out of range. Ten rows are enough only while an auction lasts at
-			// most nine rounds.
+			// it without going out of range. The longest legal auction has 319 calls, so rows 1-80
+			// hold every auction.
 			theBidding[round, bi++] = abid;
 			if (bi >= 4)
 			{

@@ -77,4 +77,20 @@ public class BiddingTests
 		Assert.Equal(0, t.Board.Declarer());
 		Assert.StartsWith("1S, Pass, ", t.Board.ListBids());
 	}
+
+	[Fact]
+	public void LongestAuctionIsRecordedToItsEnd()
+	{
+		// three passes, then every bid from 1C to 7NT doubled and redoubled, 319 calls in all
+		Table t = new Table(Weak, Weak, Weak, Weak);
+		t.Board.InitBid(0);
+		foreach (int call in new[] {0, 0, 0})
+			t.Board.StoreBid(call, t.Calls[0]);
+		for (int code = 5; code < 40; code++)
+			foreach (int call in new[] {code, 0, 0, 1, 0, 0, 2, 0, 0})
+				t.Board.StoreBid(call, t.Calls[0]);
+		t.Board.StoreBid(0, t.Calls[0]);
+		Assert.Equal(3, t.Board.passCount);
+		Assert.Contains("\nPass, 7NT, Pass, Pass, \nX, Pass, Pass, XX, \nPass, Pass, Pass, ", t.Board.ListBids());
+	}
 }

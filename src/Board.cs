@@ -194,9 +194,9 @@ namespace SimpleClub
 			}
 			for (i = 0; i < 52; i++)
 			{
-				// Each card is swapped with a random slot across the whole deck. Next() % 52 keeps
-				// the index within 0-51; cards has 53 slots but only 0-51 are used.
-				int otherPos = randomGenerator.Next() % 52;
+				// Each card is swapped with a random slot from its own place to the end of the deck,
+				// so every order is equally likely; cards has 53 slots but only 0-51 are used.
+				int otherPos = randomGenerator.Next(i, 52);
 				int temp = cards [i];
 				cards [i] = cards[otherPos];
 				cards [otherPos] = temp;

@@ -795,9 +795,9 @@ namespace SimpleClub
 
 			for(int i = 0; i < k; ++i){
 
-				// k is 0 when every card is already dealt. The loop body then never runs, so the
-				// modulo never divides by zero.
-				rpos = r.Next() % k;
+				// Swap with a random place from i to the end, so every order is equally likely. k is
+				// 0 when every card is already dealt; the loop body then never runs.
+				rpos = r.Next(i, k);
 
 				tempInt = remainingCards[i];
 				remainingCards[i] = remainingCards[rpos];

@@ -28,6 +28,7 @@ class Hand
     {
         if (suit < 0 || suit > 3) return;
         cards[suit, 13] = 0;
+        cards[suit, 0] = 0;
     }
     public int GetCardRank(int suit, int cardNumber)
     {

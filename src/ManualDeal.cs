@@ -113,6 +113,7 @@ namespace SimpleClub
 
 			Graphics g = Graphics.FromImage(flag);
 			g.FillRectangle(Brushes.LightGray, 0, 0, 72,96);
+			g.Dispose();
 			for(int i = 0; i < 13; ++i){
 
 				northCards[i] = new PictureBox();
@@ -486,6 +487,7 @@ namespace SimpleClub
 
 			Graphics g = Graphics.FromImage(flag);
 			g.FillRectangle(Brushes.LightGray, 0, 0, 72, 96);
+			g.Dispose();
 
 			for(int i = 12; i >= 0; --i){
 				eastCards[i].Image = flag;
@@ -606,6 +608,7 @@ namespace SimpleClub
 			done.Hide();
 			Graphics g = Graphics.FromImage(flag);
 			g.FillRectangle(Brushes.LightGray, 0, 0, 72, 96);
+			g.Dispose();
 
 			// BringToFront in increasing slot order puts each card on top of the one before. Each
 			// card then shows its left 30 pixels, which is what the index arithmetic in card_click
@@ -851,6 +854,7 @@ namespace SimpleClub
 
 			Graphics g = Graphics.FromImage(flag);
 			g.FillRectangle(Brushes.LightGray, 0, 0, 72, 96);
+			g.Dispose();
 			
 
 			for (int j = 0; j < 13; ++j) {

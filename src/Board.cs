@@ -494,7 +494,8 @@ namespace SimpleClub
 			string header = "";
 			for (int r = 1; r <= round; r++)
 			{
-				for (int i = 0; i < 4; i++)
+				// the last row holds only the bi calls made in it
+				for (int i = 0; i < 4 && (r < round || i < bi); i++)
 					header += (SAlphaBid (theBidding [r,i]) + ", ") ;
 				header += "\n";
 			}

@@ -91,6 +91,6 @@ public class BiddingTests
 				t.Board.StoreBid(call, t.Calls[0]);
 		t.Board.StoreBid(0, t.Calls[0]);
 		Assert.Equal(3, t.Board.passCount);
-		Assert.Contains("\nPass, 7NT, Pass, Pass, \nX, Pass, Pass, XX, \nPass, Pass, Pass, ", t.Board.ListBids());
+		Assert.EndsWith("\nPass, 7NT, Pass, Pass, \nX, Pass, Pass, XX, \nPass, Pass, Pass, \n", t.Board.ListBids());
 	}
 }

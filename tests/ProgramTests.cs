@@ -27,7 +27,8 @@ public class ProgramTests
 			Assert.False(board.bidding);
 			Assert.Contains("SOUTH bids Pass", text);
 			Assert.Matches("Contract: [1-7](C|D|H|S|NT)( doubled| redoubled)? by (South|West|North|East)|Passed out", text);
-			Assert.Contains("Pass, Pass, Pass", text);
+			Assert.Contains(board.ListBids().Replace("\n", Environment.NewLine), text);
+			Assert.EndsWith("Pass, Pass, Pass, ", board.ListBids().Replace("\n", ""));
 			Assert.Contains("S: ", Table.Field<Label>(form, "northHand").Text);
 		}
 	}

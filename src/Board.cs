@@ -158,7 +158,7 @@ namespace SimpleClub
 		public int Declarer()
 		{
 			// Declarer is the first member of the last bidder's partnership to name the final
-			// contract's strain, found by lastBid % 5 (e.g. 22 = 4 spades -> strain 2 of 0-4).
+			// contract's strain, found by lastBid % 5 (e.g. 22 = 4 hearts -> strain 2 of 0-4).
 			// Only defined after at least one bid above 4 has been recorded; otherwise it returns
 			// -1 or uses a stale lastBidder.
 			return firstBidder [lastBidder % 2, lastBid % 5];
@@ -186,7 +186,7 @@ namespace SimpleClub
 			//  'num % 13' for the value (plus 2)
 			//
 			Random randomGenerator = new Random();
-			int[] cards = new int[53];
+			int[] cards = new int[52];
 			int i;
 			for (i = 0; i < 52; i++)
 			{
@@ -195,7 +195,7 @@ namespace SimpleClub
 			for (i = 0; i < 52; i++)
 			{
 				// Each card is swapped with a random slot from its own place to the end of the deck,
-				// so every order is equally likely; cards has 53 slots but only 0-51 are used.
+				// so every order is equally likely.
 				int otherPos = randomGenerator.Next(i, 52);
 				int temp = cards [i];
 				cards [i] = cards[otherPos];
@@ -240,7 +240,7 @@ namespace SimpleClub
 						}
 					}
 				}
-				Hand ahand = new Hand();
+				Hand ahand;
 				//
 				//	put the strongest hand in North or South
 				//
@@ -368,8 +368,7 @@ namespace SimpleClub
 				// so every bid from 5 upward is valid then.
 				if (aBid <= lastBid)
 				{
-					string temp = "Illegal Bid: bid is lower than last bid";
-					MessageBox.Show (temp, "Illegal Bid", MessageBoxButtons.OK);
+					MessageBox.Show ("Illegal Bid: bid is lower than last bid", "Illegal Bid", MessageBoxButtons.OK);
 					return false;
 				}
 				return true;
@@ -491,15 +490,15 @@ namespace SimpleClub
 		}
 		public string ListBids()
 		{
-			string header = "";
+			string listing = "";
 			for (int r = 1; r <= round; r++)
 			{
 				// the last row holds only the bi calls made in it
 				for (int i = 0; i < 4 && (r < round || i < bi); i++)
-					header += (SAlphaBid (theBidding [r,i]) + ", ") ;
-				header += "\n";
+					listing += (SAlphaBid (theBidding [r,i]) + ", ") ;
+				listing += "\n";
 			}
-			return header;
+			return listing;
 		}
 		//===================================================================
 		public void BidRound (int startHand, Label wh, Label nh, Label eh)

@@ -270,7 +270,7 @@ class Hand
             }
             else
             {
-                if (SHCP(2) >= SHCP(3)) { return 2; } else { return 3; };
+                if (SHCP(2) >= SHCP(3)) { return 2; } else { return 3; }
             }
         }
     }

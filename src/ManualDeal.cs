@@ -355,7 +355,7 @@ namespace SimpleClub
 				return;
 
 			if (numberOfCardsPicked[pickedHand] >= 13) {
-				DialogResult valid = MessageBox.Show("The selected hand is already full.", "Deal Error", MessageBoxButtons.OK);
+				MessageBox.Show("The selected hand is already full.", "Deal Error", MessageBoxButtons.OK);
 				return;
 			}
 
@@ -381,22 +381,22 @@ namespace SimpleClub
 			case 0:
 				southCards[j].Show();
 				southCards[j].BringToFront();
-				southCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[0, j])); ;
+				southCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[0, j]));
 				break;
 			case 1:
 				westCards[j].Show();
 				westCards[j].BringToFront();
-				westCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[1, j])); ;
+				westCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[1, j]));
 				break;
 			case 2:
 				northCards[j].Show();
 				northCards[j].BringToFront();
-				northCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[2, j])); ;
+				northCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[2, j]));
 				break;
 			case 3:
 				eastCards[j].Show();
 				eastCards[j].BringToFront();
-				eastCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[3, j])); ;
+				eastCards[j].Image = (Image)rm.GetObject(CardName(dealtCards[3, j]));
 				break;
 
 			}
@@ -560,7 +560,7 @@ namespace SimpleClub
 			//put card back to the active deck
 			cardsleft[suit, index] = true;
 
-			// Identify the picked card as a single digit number from 0..51
+			// Identify the picked card as a single number from 0..51
 			int card = suit * 13 + index;
 
 			//locate the number in the user's hand.
@@ -820,7 +820,6 @@ namespace SimpleClub
 			//We need to sort the holding the player has:
 
 			int cardvalue;
-			int holder;
 			for(int i = 0; i < 4; ++i ){
 				// Sort each hand into descending card number, so spades come first and aces lead
 				// within a suit. Example: {3, 40, 14} becomes {40, 14, 3}. All 13 slots are read,
@@ -942,11 +941,7 @@ namespace SimpleClub
 			// above. Rows start at y 475, 335, 195 and 55 for South, West, North and East.
 			int hand = 0;
 
-			int startx;
-			int starty;
-
 			int indexx;
-			int indexy;
 
 			indexx = (point.X - 388) / 30;
 

@@ -69,9 +69,9 @@ namespace SimpleClub
 		/// </summary>
 		private ResourceManager rm = new ResourceManager("SimpleClub.Properties.Resources", Assembly.GetExecutingAssembly());
 
-		private string spaces20 = "         ";
-		private string spaces5 = "  ";
-		private string spaces19 = "        ";
+		private string spaces9 = "         ";
+		private string spaces2 = "  ";
+		private string spaces8 = "        ";
 
 		private int pickedsuit;
 		private int pickedrank;
@@ -529,19 +529,19 @@ namespace SimpleClub
 			selectedSuit.Text = "";
 			selectedHand.Text = "";
 
-			aces.Text = spaces5+"A"+spaces20+"A"+spaces20+"A"+spaces20+"A";
-			kings.Text = spaces5+"K"+spaces20+"K"+spaces20+"K"+spaces20+"K";
-			queens.Text = spaces5+"Q"+spaces20+"Q"+spaces20+"Q"+spaces20+"Q";
-			jacks.Text = spaces5+"J"+spaces20+"J"+spaces20+"J"+spaces20+"J";
-			tens.Text = spaces5+"10"+spaces19+"10"+spaces19+"10"+spaces19+"10";
-			nines.Text = spaces5+"9"+spaces20+"9"+spaces20+"9"+spaces20+"9";
-			eights.Text = spaces5+"8"+spaces20+"8"+spaces20+"8"+spaces20+"8";
-			sevens.Text = spaces5+"7"+spaces20+"7"+spaces20+"7"+spaces20+"7";
-			sixes.Text = spaces5+"6"+spaces20+"6"+spaces20+"6"+spaces20+"6";
-			fives.Text = spaces5+"5"+spaces20+"5"+spaces20+"5"+spaces20+"5";
-			fours.Text = spaces5+"4"+spaces20+"4"+spaces20+"4"+spaces20+"4";
-			threes.Text = spaces5+"3"+spaces20+"3"+spaces20+"3"+spaces20+"3";
-			twos.Text = spaces5+"2"+spaces20+"2"+spaces20+"2"+spaces20+"2";
+			aces.Text = spaces2+"A"+spaces9+"A"+spaces9+"A"+spaces9+"A";
+			kings.Text = spaces2+"K"+spaces9+"K"+spaces9+"K"+spaces9+"K";
+			queens.Text = spaces2+"Q"+spaces9+"Q"+spaces9+"Q"+spaces9+"Q";
+			jacks.Text = spaces2+"J"+spaces9+"J"+spaces9+"J"+spaces9+"J";
+			tens.Text = spaces2+"10"+spaces8+"10"+spaces8+"10"+spaces8+"10";
+			nines.Text = spaces2+"9"+spaces9+"9"+spaces9+"9"+spaces9+"9";
+			eights.Text = spaces2+"8"+spaces9+"8"+spaces9+"8"+spaces9+"8";
+			sevens.Text = spaces2+"7"+spaces9+"7"+spaces9+"7"+spaces9+"7";
+			sixes.Text = spaces2+"6"+spaces9+"6"+spaces9+"6"+spaces9+"6";
+			fives.Text = spaces2+"5"+spaces9+"5"+spaces9+"5"+spaces9+"5";
+			fours.Text = spaces2+"4"+spaces9+"4"+spaces9+"4"+spaces9+"4";
+			threes.Text = spaces2+"3"+spaces9+"3"+spaces9+"3"+spaces9+"3";
+			twos.Text = spaces2+"2"+spaces9+"2"+spaces9+"2"+spaces9+"2";
 
 			done.Hide();
 		}
@@ -716,7 +716,7 @@ namespace SimpleClub
 
 
 		private void Redisplay(int index) {
-			string str = spaces5;
+			string str = spaces2;
 
 			for(int i = 0; i < 4; ++i){
 				if(cardsleft[i,index])
@@ -724,12 +724,12 @@ namespace SimpleClub
 				else 
 					str += " ";
 				// Every cell stays 10 characters wide so the columns line up with the StoreCard
-				// click windows: a letter plus spaces20 is 1+9, "10" plus spaces19 is 2+8, and a
-				// blank plus spaces20 is 1+9.
+				// click windows: a letter plus spaces9 is 1+9, "10" plus spaces8 is 2+8, and a
+				// blank plus spaces9 is 1+9.
 				if(index == 8 && cardsleft[i,8])
-					str += spaces19;
+					str += spaces8;
 				else
-					str += spaces20;
+					str += spaces9;
 			}
 
 			
